@@ -5,8 +5,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.Storage;
 using System.IO;
 using Microsoft.Xna.Framework.Media;
 using EasyStorage;
@@ -325,6 +323,7 @@ namespace HackThisGame
 
         bool statsCollected = false;
         bool areYouSure = false;
+        bool trialmodeforfile3 = false;
 
 
         #region Save Events
