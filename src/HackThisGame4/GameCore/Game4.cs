@@ -57,7 +57,7 @@ namespace HackThisGame
                     lockedlevels4[0] = true;
                     lockedlevelsC[0] = true;
                 }
-                if (GamePad.GetState(PlayerIndex.One).Buttons.Start == ButtonState.Pressed)
+                if (GamePad.GetState(PlayerIndex.One).Buttons.Start == ButtonState.Pressed || keyState.IsKeyDown(Keys.Enter))
                 {
                     if (gamestate == 0)
                     {
@@ -495,7 +495,7 @@ namespace HackThisGame
                                 gamestate = 2;
                                 menuoption = 1;
                                 menucolum = 1;
-                                getnexthint5();
+                                getnexthint1();
                             }
                             else
                             {
@@ -506,7 +506,7 @@ namespace HackThisGame
                             }
                         }
                     }
-                    if (currentState.Buttons.Start == ButtonState.Pressed && previousState.Buttons.Start == ButtonState.Released)
+                    if ((keyState.IsKeyUp(Keys.Enter) && lastkeyState.IsKeyDown(Keys.Enter)) || (currentState.Buttons.Start == ButtonState.Pressed && previousState.Buttons.Start == ButtonState.Released))
                     {
                         if (gamestate == 2 || gamestate == 6)
                         {
@@ -1013,7 +1013,7 @@ namespace HackThisGame
                     }
                     if (gamestate == 6 && starttrace)
                     {
-                        if (currentState.Buttons.A == ButtonState.Pressed)
+                        if (currentState.Buttons.A == ButtonState.Pressed || keyState.IsKeyDown(Keys.D1))
                         {
                             if (warningstageA != 2 && starttrace)
                             {
@@ -1032,7 +1032,7 @@ namespace HackThisGame
                                 }
                             }
                         }
-                        if (currentState.Buttons.B == ButtonState.Pressed)
+                        if (currentState.Buttons.B == ButtonState.Pressed || keyState.IsKeyDown(Keys.D2))
                         {
                             if (warningstageB != 2 && starttrace)
                             {
@@ -1048,7 +1048,7 @@ namespace HackThisGame
                                 soundBank.PlayCue("Buzzer");
                             }
                         }
-                        if (currentState.Buttons.X == ButtonState.Pressed)
+                        if (currentState.Buttons.X == ButtonState.Pressed || keyState.IsKeyDown(Keys.D3))
                         {
                             if (warningstageX != 2 && starttrace)
                             {
@@ -1064,7 +1064,7 @@ namespace HackThisGame
                                 soundBank.PlayCue("Buzzer");
                             }
                         }
-                        if (currentState.Buttons.Y == ButtonState.Pressed)
+                        if (currentState.Buttons.Y == ButtonState.Pressed || keyState.IsKeyDown(Keys.D4))
                         {
                             if (warningstageY != 2 && starttrace)
                             {
@@ -1080,7 +1080,7 @@ namespace HackThisGame
                                 soundBank.PlayCue("Buzzer");
                             }
                         }
-                        if (currentState.Buttons.A == ButtonState.Pressed || currentState.Buttons.B == ButtonState.Pressed || currentState.Buttons.X == ButtonState.Pressed || currentState.Buttons.Y == ButtonState.Pressed)
+                        if (currentState.Buttons.A == ButtonState.Pressed || currentState.Buttons.B == ButtonState.Pressed || currentState.Buttons.X == ButtonState.Pressed || currentState.Buttons.Y == ButtonState.Pressed || keyState.IsKeyDown(Keys.D1) || keyState.IsKeyDown(Keys.D2) || keyState.IsKeyDown(Keys.D3) || keyState.IsKeyDown(Keys.D4))
                         {
                             if (!winservers && !failedservers)
                             {
@@ -1292,7 +1292,7 @@ namespace HackThisGame
                             }
                         }
                     }
-                    if (currentState.Buttons.Start == ButtonState.Pressed && previousState.Buttons.Start == ButtonState.Released)
+                    if ((keyState.IsKeyUp(Keys.Enter) && lastkeyState.IsKeyDown(Keys.Enter)) || (currentState.Buttons.Start == ButtonState.Pressed && previousState.Buttons.Start == ButtonState.Released))
                     {
                         if (gamestate == 2 || gamestate == 6)
                         {
@@ -2418,7 +2418,7 @@ namespace HackThisGame
                             }
                         }
                     }
-                    if (currentState.Buttons.Start == ButtonState.Pressed && previousState.Buttons.Start == ButtonState.Released)
+                    if ((keyState.IsKeyUp(Keys.Enter) && lastkeyState.IsKeyDown(Keys.Enter)) || (currentState.Buttons.Start == ButtonState.Pressed && previousState.Buttons.Start == ButtonState.Released))
                     {
                         if (gamestate == 2 || gamestate == 6)
                         {
@@ -3503,7 +3503,7 @@ namespace HackThisGame
                             }
                         }
                     }
-                    if (currentState.Buttons.Start == ButtonState.Pressed && previousState.Buttons.Start == ButtonState.Released)
+                    if ((keyState.IsKeyUp(Keys.Enter) && lastkeyState.IsKeyDown(Keys.Enter)) || (currentState.Buttons.Start == ButtonState.Pressed && previousState.Buttons.Start == ButtonState.Released))
                     {
                         if (gamestate == 2 || gamestate == 6)
                         {
@@ -4510,7 +4510,7 @@ namespace HackThisGame
                             }
                         }
                     }
-                    if (currentState.Buttons.Start == ButtonState.Pressed && previousState.Buttons.Start == ButtonState.Released)
+                    if ((keyState.IsKeyUp(Keys.Enter) && lastkeyState.IsKeyDown(Keys.Enter)) || (currentState.Buttons.Start == ButtonState.Pressed && previousState.Buttons.Start == ButtonState.Released))
                     {
                         if (gamestate == 2 || gamestate == 6)
                         {
