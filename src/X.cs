@@ -821,9 +821,7 @@ namespace HackThisGame
             if (Global.SaveDevice.IsReady)
             {
                 Global.SaveDevice.SaveAsync(Global.containerName, Global.fileName_options2,
-                    stream =>
-                    {
-                    });
+                    SaveToDevice1);
 
                 operationPending = false;
             }

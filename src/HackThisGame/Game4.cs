@@ -758,10 +758,7 @@ namespace HackThisGame
                
 
                 
-                Global.SaveDevice.SaveAsync(Global.containerName, Global.fileName_options5, stream =>
-                {
-                    
-                }); operationPending = false; ;
+                Global.SaveDevice.SaveAsync(Global.containerName, Global.fileName_options5, SaveToDevice4); operationPending = false; ;
             }
         }
         public void loadme5()

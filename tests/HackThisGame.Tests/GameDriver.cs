@@ -21,8 +21,9 @@ namespace HackThisGame.Tests
         public readonly string DataFolder;
         TimeSpan total;
 
-        public GameDriver(string dataFolder = null)
+        public GameDriver(bool paid = false, string dataFolder = null)
         {
+            Microsoft.Xna.Framework.GamerServices.Guide.IsTrialMode = !paid;
             DataFolder = dataFolder ?? Directory.CreateTempSubdirectory("hackthisgame").FullName;
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", DataFolder);
             // A disposed game shuts the sound system down: let the next one start it again.
@@ -82,9 +83,19 @@ namespace HackThisGame.Tests
             Press(Keys.D1);
         }
 
+        public string[] Screen => Get<string[]>("computerdraw");
+
+        // Keys in the order given, as the code entry reads them: 1 = A, 2 = B, 3 = X, 4 = Y.
+        public void Enter(int[] code)
+        {
+            foreach (int button in code)
+                Press(Keys.D0 + button);
+        }
+
         public void Dispose()
         {
             Game.Dispose();
+            Microsoft.Xna.Framework.GamerServices.Guide.IsTrialMode = true;
         }
     }
 }
