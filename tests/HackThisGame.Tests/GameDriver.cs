@@ -60,10 +60,10 @@ namespace HackThisGame.Tests
             }
         }
 
-        public void Until(Func<bool> done, int milliseconds = 100)
+        public void Until(Func<bool> done, int milliseconds = 100, params Keys[] held)
         {
             for (int i = 0; i < 2000 && !done(); i++)
-                Frame(milliseconds);
+                Frame(milliseconds, held);
             Assert.True(done());
         }
 
