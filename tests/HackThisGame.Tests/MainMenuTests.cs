@@ -64,18 +64,22 @@ namespace HackThisGame.Tests
             Assert.Equal("Account can't purchase", game.Screen[6]);
         }
 
-        [Fact]
-        public void EnterCodesUnlocksEveryFileOfTheGameTheCodeBelongsTo()
+        [Theory]
+        [InlineData("140977", "lockedlevels2", "HackThisGame2")]
+        [InlineData("366469", "lockedlevels3", "HackThisGame3")]
+        [InlineData("162523", "lockedlevels4", "HackThisGame4")]
+        [InlineData("12345", null, null)]
+        public void EnterCodesUnlocksEveryFileOfTheGameTheCodeBelongsTo(string code, string unlocked, string saveFile)
         {
             using GameDriver game = new GameDriver(paid: true);
-            Console.SetIn(new StringReader("366469\n"));
+            Console.SetIn(new StringReader(code + "\n"));
             game.ToMainMenu();
             game.Press(Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.D1);
             game.Until(() => !game.Get<bool>("startpause"));
-            Assert.All(game.Get<bool[]>("lockedlevels3")[..25], Assert.True);
-            Assert.False(game.Get<bool[]>("lockedlevels2")[1]);
-            Assert.Equal(25, game.Get<int>("total3"));
-            Assert.Equal(25, File.ReadAllLines(game.SaveFile(Global.fileName_options3)).Count(line => line == "True"));
+            foreach (string levels in new[] { "lockedlevels2", "lockedlevels3", "lockedlevels4" })
+                Assert.Equal(levels == unlocked, game.Get<bool[]>(levels)[..25].All(open => open));
+            if (saveFile != null)
+                Assert.Equal(25, File.ReadAllLines(game.SaveFile(saveFile)).Count(line => line == "True"));
         }
 
         [Fact]
