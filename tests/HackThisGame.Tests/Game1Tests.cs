@@ -73,9 +73,9 @@ namespace HackThisGame.Tests
             game.Press(Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.D1);
             Assert.Equal(6, game.Get<int>("gamestate"));
             Assert.Equal("Enter IP to begin", game.Screen[0]);
-            game.Enter((int[])game.Get<int[]>("fileanswer").Clone());
+            game.EnterAnswer();
             Assert.True(game.Get<bool>("starttrace"));
-            game.Enter((int[])game.Get<int[]>("fileanswer").Clone());
+            game.EnterAnswer();
             Assert.True(game.Get<bool>("tracerright"));
             game.Until(() => game.Get<int>("accesslevel") == 1);
             game.Frame();
@@ -91,7 +91,7 @@ namespace HackThisGame.Tests
             game.ToMainMenu();
             game.OpenGame(1);
             game.Press(Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.D1);
-            game.Enter((int[])game.Get<int[]>("fileanswer").Clone());
+            game.EnterAnswer();
             game.Until(() => game.Get<bool>("failedmap"));
             Assert.Equal(0, game.Get<int>("maxaccess"));
         }

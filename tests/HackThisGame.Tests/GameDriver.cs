@@ -92,6 +92,12 @@ namespace HackThisGame.Tests
                 Press(Keys.D0 + button);
         }
 
+        // The code the open file or side game expects (fileanswer), as its screen shows it.
+        public void EnterAnswer()
+        {
+            Enter((int[])Get<int[]>("fileanswer").Clone());
+        }
+
         public void Dispose()
         {
             Game.Dispose();

@@ -19,7 +19,7 @@ namespace HackThisGame.Tests
             game.OpenGame(gameNumber);
             game.Press(Keys.D1);
             Assert.Equal(2, game.Get<int>("gamestate"));
-            game.Enter((int[])game.Get<int[]>("fileanswer").Clone());
+            game.EnterAnswer();
             game.Until(() => game.Get<bool[]>(unlocked)[1]);
             Assert.Equal(1, game.Get<int>("level"));
             Assert.Equal("True", File.ReadAllLines(game.SaveFile(saveFile))[line]);
@@ -82,7 +82,7 @@ namespace HackThisGame.Tests
             game.OpenGame(3);
             game.Press(Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.D1, Keys.D1);
             Assert.True(game.Get<bool>("starttrace"));
-            game.Enter((int[])game.Get<int[]>("fileanswer").Clone());
+            game.EnterAnswer();
             game.Until(() => game.Get<int>("accesslevel") == 1);
             Assert.Equal(1, game.Get<int>("maxaccess"));
             Assert.Equal("1", File.ReadAllLines(game.SaveFile(Global.fileName_options3))[1]);

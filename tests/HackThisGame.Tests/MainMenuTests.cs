@@ -57,10 +57,7 @@ namespace HackThisGame.Tests
             Assert.Equal(0, game.Get<int>("GAMETYPE"));
             game.Press(Keys.Down, Keys.D1);
             Assert.False(game.Get<bool>("startpause"));
-            game.Frame(200, Keys.Down);
-            game.Frame(200);
-            game.Frame(200, Keys.D1);
-            game.Frame(200);
+            game.Press(Keys.Down, Keys.D1);
             Assert.Equal("Account can't purchase", game.Screen[6]);
         }
 
