@@ -61,6 +61,25 @@ namespace HackThisGame.Tests
         }
 
         [Fact]
+        public void EachDirectionKeyShowsItsOwnPieceOfTheHint()
+        {
+            using GameDriver game = new GameDriver(paid: true);
+            game.ToMainMenu();
+            game.OpenGame(2);
+            game.Get<bool[]>("lockedlevels2")[4] = true;
+            game.Press(Keys.Down, Keys.D1, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.D1);
+            Assert.Equal(4, game.Get<int>("level"));
+            game.Press(Keys.A);
+            Assert.Equal("               X  ", game.Screen[2]);
+            game.Press(Keys.D);
+            Assert.Equal("       B          ", game.Screen[2]);
+            game.Press(Keys.S);
+            Assert.Equal("         A        ", game.Screen[2]);
+            game.Press(Keys.W, Keys.D4);
+            Assert.Equal("           Y Y    ", game.Screen[2]);
+        }
+
+        [Fact]
         public void TopSecretOfGameTwoShowsTheFinalCodeOnceTheLastFileIsHacked()
         {
             using GameDriver game = new GameDriver(paid: true);

@@ -1418,7 +1418,7 @@ namespace HackThisGame
                             }
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Left == ButtonState.Pressed && previousState.DPad.Left == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.A) && lastkeyState.IsKeyDown(Keys.A)) || (currentState.DPad.Left == ButtonState.Pressed && previousState.DPad.Left == ButtonState.Released))
                     {
                         tint = new Color(0, 0, 255);
                         if (level == 4)
@@ -1434,7 +1434,7 @@ namespace HackThisGame
                             computerdraw[5] = "        X Y A B X";
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Right == ButtonState.Pressed && previousState.DPad.Right == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.D) && lastkeyState.IsKeyDown(Keys.D)) || (currentState.DPad.Right == ButtonState.Pressed && previousState.DPad.Right == ButtonState.Released))
                     {
                         tint = new Color(255, 0, 0);
                         if (level == 4)
@@ -1451,7 +1451,7 @@ namespace HackThisGame
                             computerdraw[5] = "        X Y A B X";
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Up == ButtonState.Pressed && previousState.DPad.Up == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.W) && lastkeyState.IsKeyDown(Keys.W)) || (currentState.DPad.Up == ButtonState.Pressed && previousState.DPad.Up == ButtonState.Released))
                     {
                         tint = new Color(255, 255, 0);
                         if (level == 4)
@@ -1467,7 +1467,7 @@ namespace HackThisGame
                             computerdraw[5] = "        X Y A B X";
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Down == ButtonState.Pressed && previousState.DPad.Down == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.S) && lastkeyState.IsKeyDown(Keys.S)) || (currentState.DPad.Down == ButtonState.Pressed && previousState.DPad.Down == ButtonState.Released))
                     {
                         tint = new Color(0, 255, 0);
                         if (level == 4)
@@ -2533,7 +2533,7 @@ namespace HackThisGame
                             }
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Left == ButtonState.Pressed && previousState.DPad.Left == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.A) && lastkeyState.IsKeyDown(Keys.A)) || (currentState.DPad.Left == ButtonState.Pressed && previousState.DPad.Left == ButtonState.Released))
                     {
                         tint = new Color(0, 0, 255);
                         if (level == 21)
@@ -2563,7 +2563,7 @@ namespace HackThisGame
                             computerdraw[9] = "";
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Right == ButtonState.Pressed && previousState.DPad.Right == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.D) && lastkeyState.IsKeyDown(Keys.D)) || (currentState.DPad.Right == ButtonState.Pressed && previousState.DPad.Right == ButtonState.Released))
                     {
                         tint = new Color(255, 0, 0);
                         if (level == 21)
@@ -2593,7 +2593,7 @@ namespace HackThisGame
                             computerdraw[9] = "";
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Up == ButtonState.Pressed && previousState.DPad.Up == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.W) && lastkeyState.IsKeyDown(Keys.W)) || (currentState.DPad.Up == ButtonState.Pressed && previousState.DPad.Up == ButtonState.Released))
                     {
                         tint = new Color(255, 255, 0);
                         if (level == 17)
@@ -2646,7 +2646,7 @@ namespace HackThisGame
                             computerdraw[9] = "";
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Down == ButtonState.Pressed && previousState.DPad.Down == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.S) && lastkeyState.IsKeyDown(Keys.S)) || (currentState.DPad.Down == ButtonState.Pressed && previousState.DPad.Down == ButtonState.Released))
                     {
                         tint = new Color(0, 255, 0);
                         if (level == 21)
@@ -3618,7 +3618,7 @@ namespace HackThisGame
                             }
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Left == ButtonState.Pressed && previousState.DPad.Left == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.A) && lastkeyState.IsKeyDown(Keys.A)) || (currentState.DPad.Left == ButtonState.Pressed && previousState.DPad.Left == ButtonState.Released))
                     {
                         tint = new Color(0, 0, 255);
                         if (level == 21)
@@ -3648,7 +3648,7 @@ namespace HackThisGame
                             computerdraw[9] = "";
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Right == ButtonState.Pressed && previousState.DPad.Right == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.D) && lastkeyState.IsKeyDown(Keys.D)) || (currentState.DPad.Right == ButtonState.Pressed && previousState.DPad.Right == ButtonState.Released))
                     {
                         tint = new Color(255, 0, 0);
                         if (level == 21)
@@ -3678,7 +3678,7 @@ namespace HackThisGame
                             computerdraw[9] = "";
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Up == ButtonState.Pressed && previousState.DPad.Up == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.W) && lastkeyState.IsKeyDown(Keys.W)) || (currentState.DPad.Up == ButtonState.Pressed && previousState.DPad.Up == ButtonState.Released))
                     {
                         tint = new Color(255, 255, 0);
                         if (level == 17)
@@ -3731,7 +3731,7 @@ namespace HackThisGame
                             computerdraw[9] = "";
                         }
                     }
-                    if ((keyState.IsKeyUp(Keys.D4) && lastkeyState.IsKeyDown(Keys.D4)) || (currentState.DPad.Down == ButtonState.Pressed && previousState.DPad.Down == ButtonState.Released))
+                    if ((keyState.IsKeyUp(Keys.S) && lastkeyState.IsKeyDown(Keys.S)) || (currentState.DPad.Down == ButtonState.Pressed && previousState.DPad.Down == ButtonState.Released))
                     {
                         tint = new Color(0, 255, 0);
                         if (level == 21)
