@@ -779,7 +779,7 @@ namespace HackThisGame
             string finalcode = "";
             int[] numbermachine = new int[4];
             int a = 0;
-            char[] intgamertag = gamertag.ToCharArray();
+            char[] intgamertag = gamertag.PadRight(4).ToCharArray();
             numbermachine[0] = Convert.ToInt32(intgamertag[0]);
             numbermachine[1] = Convert.ToInt32(intgamertag[1]);
             numbermachine[2] = Convert.ToInt32(intgamertag[2]);

@@ -17,6 +17,9 @@ namespace HackThisGame.Tests
             game.Enter(new[] { 1, 4, 2, 1, 3 });
             game.Until(() => game.Get<int>("level") == 1);
             Assert.Equal("key: 5 8 19 2 1", game.Screen[1]);
+            game.Press(Keys.D1, Keys.D0);
+            Assert.Equal(0, game.Get<int[]>("code")[0]);
+            Assert.Equal(0, game.Get<int>("maxaccess"));
             game.Enter(new[] { 2, 4, 2, 3, 1 });
             game.Until(() => game.Get<bool[]>("lockedlevels1")[2]);
             Assert.Equal(2, game.Get<int>("level"));

@@ -79,18 +79,29 @@ namespace HackThisGame.Tests
             Assert.Equal("           Y Y    ", game.Screen[2]);
         }
 
-        [Fact]
-        public void TopSecretOfGameTwoShowsTheFinalCodeOnceTheLastFileIsHacked()
+        // The final code is the last row of Top Secret: row 2 in game 2, row 3 in games 3 and 4;
+        // a gamer tag may be shorter than the four characters the code is made from.
+        [Theory]
+        [InlineData(2, 1, "39788")]
+        [InlineData(3, 2, "103084")]
+        [InlineData(4, 2, "45836")]
+        public void TopSecretShowsTheFinalCodeOnceTheLastFileIsHacked(int gameNumber, int rowsDown, string code)
         {
             using GameDriver game = new GameDriver(paid: true);
             game.ToMainMenu();
-            game.OpenGame(2);
-            game.Get<bool[]>("lockedlevels2")[25] = true;
+            game.Set("gamer", "Ray");
+            game.OpenGame(gameNumber);
+            game.Get<bool[]>("lockedlevels" + gameNumber)[25] = true;
             game.Press(Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.D1);
             Assert.Equal(7, game.Get<int>("gamestate"));
+            for (int row = 1; row < rowsDown; row++)
+            {
+                game.Press(Keys.Down, Keys.Enter);
+                Assert.Equal(7, game.Get<int>("gamestate"));
+            }
             game.Press(Keys.Down, Keys.Enter);
             Assert.Equal(8, game.Get<int>("gamestate"));
-            Assert.Equal("140977", game.Get<string>("finalcode"));
+            Assert.Equal(code, game.Get<string>("finalcode"));
         }
 
         [Fact]

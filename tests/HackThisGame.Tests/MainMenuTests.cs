@@ -104,6 +104,9 @@ namespace HackThisGame.Tests
             game.Press(Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.D1);
             Assert.Equal(5, game.Get<int>("GAMETYPE"));
             Assert.Equal(1, game.Get<int>("level"));
+            game.Press(Keys.D1, Keys.D0);
+            Assert.Equal(0, game.Get<int[]>("code")[0]);
+            Assert.Equal(0, game.Get<int>("maxaccess"));
             game.Enter(new[] { 1, 3, 4, 2, 1 });
             game.Until(() => game.Get<bool[]>("lockedlevelsC")[2]);
             Assert.Equal("True", File.ReadAllLines(game.SaveFile(Global.fileName_options5))[3]);

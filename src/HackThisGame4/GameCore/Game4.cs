@@ -867,7 +867,6 @@ namespace HackThisGame
                         }
                         if ((keyState.IsKeyUp(Keys.D0) && lastkeyState.IsKeyDown(Keys.D0)) || (currentState.Buttons.Back == ButtonState.Pressed && previousState.Buttons.Back == ButtonState.Released))
                         {
-                            maxaccess = 20;
                             blankoutcode1();
                         }
                         if ((keyState.IsKeyUp(Keys.Left) && lastkeyState.IsKeyDown(Keys.Left)) || (currentState.Buttons.LeftShoulder == ButtonState.Pressed && previousState.Buttons.LeftShoulder == ButtonState.Released))
@@ -2425,7 +2424,7 @@ namespace HackThisGame
                             soundBank.PlayCue("cllick");
                             showstart = !showstart;
                         }
-                        else if (gamestate == 7 && menuoption == 2 && lockedlevels3[25])
+                        else if (gamestate == 7 && menuoption == 3 && lockedlevels3[25])
                         {
                             gamestate = 8;
                             finalcode = setfinalcode3(gamer, true);
@@ -3510,7 +3509,7 @@ namespace HackThisGame
                             soundBank.PlayCue("cllick");
                             showstart = !showstart;
                         }
-                        else if (gamestate == 7 && menuoption == 2 && lockedlevels4[25])
+                        else if (gamestate == 7 && menuoption == 3 && lockedlevels4[25])
                         {
                             gamestate = 8;
                             finalcode = setfinalcode4(gamer, true);
@@ -4860,7 +4859,6 @@ namespace HackThisGame
                         }
                         if ((keyState.IsKeyUp(Keys.D0) && lastkeyState.IsKeyDown(Keys.D0)) || (currentState.Buttons.Back == ButtonState.Pressed && previousState.Buttons.Back == ButtonState.Released))
                         {
-                            maxaccess = 20;
                             blankoutcode5();
                         }
                         if ((keyState.IsKeyUp(Keys.Left) && lastkeyState.IsKeyDown(Keys.Left)) || (currentState.Buttons.LeftShoulder == ButtonState.Pressed && previousState.Buttons.LeftShoulder == ButtonState.Released))

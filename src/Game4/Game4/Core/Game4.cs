@@ -855,7 +855,7 @@ namespace HackThisGame
 
             int hmmm;
 
-            char[] get3 = gamertag.ToCharArray();
+            char[] get3 = gamertag.PadRight(4).ToCharArray();
             arraydude[0] = Convert.ToInt32(get3[0]);
             arraydude[1] = Convert.ToInt32(get3[1]);
             arraydude[2] = Convert.ToInt32(get3[2]);

@@ -109,7 +109,7 @@ namespace HackThisGame
             int[] bank = new int[4];
             int value = 0;
 
-            char[] temp = gamertag.ToCharArray();
+            char[] temp = gamertag.PadRight(4).ToCharArray();
             bank[0] = Convert.ToInt32(temp[0]);
             bank[1] = Convert.ToInt32(temp[1]);
             bank[2] = Convert.ToInt32(temp[2]);
