@@ -25,7 +25,7 @@ namespace HackThisGame
             spriteBatch.Begin();
             if (gamestate > -1)
             {
-                if (gamestate == defaultStatLoadTime)
+                if (gamestate == 100)
                 {
                     spriteBatch.Draw(mainMenuOverlay, new Vector2(0, 0), Color.White);
                     spriteBatch.Draw(Box[1], new Vector2(800, (-1 * currentBoxPosition) + 400), Color.White);
@@ -36,11 +36,11 @@ namespace HackThisGame
                     spriteBatch.Draw(Box[6], new Vector2(800, (-1 * currentBoxPosition) + 2400), Color.White);
                     spriteBatch.Draw(Box[7], new Vector2(800, (-1 * currentBoxPosition) + 2800), Color.White);
 
-                    spriteBatch.Draw(progressBar, new Vector2(110, 589 - total1 * 5), null, new Color(0, 150, 0,defaultStatLoadTime), 0, Vector2.Zero, new Vector2(1, total1 * 5), SpriteEffects.None, 0);
-                    spriteBatch.Draw(progressBar, new Vector2(200, 589 - total2 * 5), null, new Color(155, 0, 0,defaultStatLoadTime), 0, Vector2.Zero, new Vector2(1, total2 * 5), SpriteEffects.None, 0);
-                    spriteBatch.Draw(progressBar, new Vector2(290, 589 - total3 * 5), null, new Color(0, 0, 155,defaultStatLoadTime), 0, Vector2.Zero, new Vector2(1, total3 * 5), SpriteEffects.None, 0);
-                    spriteBatch.Draw(progressBar, new Vector2(380, 589 - total4 * 5), null, new Color(155, 155, 0,defaultStatLoadTime), 0, Vector2.Zero, new Vector2(1, total4 * 5), SpriteEffects.None, 0);
-                    spriteBatch.Draw(progressBar, new Vector2(470, 589 - totalC * 5), null, new Color(155, 155, 155,defaultStatLoadTime), 0, Vector2.Zero, new Vector2(1, totalC * 5), SpriteEffects.None, 0);
+                    spriteBatch.Draw(progressBar, new Vector2(110, 589 - total1 * 5), null, new Color(0, 150, 0,100), 0, Vector2.Zero, new Vector2(1, total1 * 5), SpriteEffects.None, 0);
+                    spriteBatch.Draw(progressBar, new Vector2(200, 589 - total2 * 5), null, new Color(155, 0, 0,100), 0, Vector2.Zero, new Vector2(1, total2 * 5), SpriteEffects.None, 0);
+                    spriteBatch.Draw(progressBar, new Vector2(290, 589 - total3 * 5), null, new Color(0, 0, 155,100), 0, Vector2.Zero, new Vector2(1, total3 * 5), SpriteEffects.None, 0);
+                    spriteBatch.Draw(progressBar, new Vector2(380, 589 - total4 * 5), null, new Color(155, 155, 0,100), 0, Vector2.Zero, new Vector2(1, total4 * 5), SpriteEffects.None, 0);
+                    spriteBatch.Draw(progressBar, new Vector2(470, 589 - totalC * 5), null, new Color(155, 155, 155,100), 0, Vector2.Zero, new Vector2(1, totalC * 5), SpriteEffects.None, 0);
                     if (!statsCollected)
                         spriteBatch.DrawString(font, "Press Y to load all stats", new Vector2(171, 448), tint);
 
@@ -312,7 +312,7 @@ namespace HackThisGame
                                 currentpoint = addtopoint1();
                                 maptimer = 0;
                             }
-                            if (currentpoint >= defaultStatLoadTime)
+                            if (currentpoint >= 100)
                             {
                                 currentpoint = 0;
                             }
@@ -2248,7 +2248,7 @@ namespace HackThisGame
                                 currentpoint = addtopoint1();
                                 maptimer = 0;
                             }
-                            if (currentpoint >= defaultStatLoadTime)
+                            if (currentpoint >= 100)
                             {
                                 currentpoint = 0;
                             }

@@ -140,9 +140,9 @@ namespace HackThisGame
 
             string newstring = new string(setArray);
             if (gamestate == 0)
-                spriteBatch.DrawString(computerfont2, newstring, new Vector2(100, defaultStatLoadTime + line * 20), Color.Chartreuse, 0, Vector2.Zero, 1f, SpriteEffects.None, 1);
+                spriteBatch.DrawString(computerfont2, newstring, new Vector2(100, 100 + line * 20), Color.Chartreuse, 0, Vector2.Zero, 1f, SpriteEffects.None, 1);
             else
-                spriteBatch.DrawString(computerfont, newstring, new Vector2(100, defaultStatLoadTime + line * 35), Color.Chartreuse, 0, Vector2.Zero, 1f, SpriteEffects.None, 1);
+                spriteBatch.DrawString(computerfont, newstring, new Vector2(100, 100 + line * 35), Color.Chartreuse, 0, Vector2.Zero, 1f, SpriteEffects.None, 1);
 
             return true;
         }
@@ -702,7 +702,7 @@ namespace HackThisGame
                     {
                           if (tracerright)
                           {
-                              tracertimer = defaultStatLoadTime;
+                              tracertimer = 100;
                               mapcounter++;
                               tracerright = false;
                               setupnewanswers1();
@@ -972,7 +972,7 @@ namespace HackThisGame
             textcharacter = 1;
             texttimer = 0;
             currentspeed = 50;
-            tracertimer = defaultStatLoadTime;
+            tracertimer = 100;
             tracerright = false;
             accesslevel = 0;
             starttrace = false;

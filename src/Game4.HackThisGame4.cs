@@ -1100,9 +1100,9 @@ namespace HackThisGame
 
             string full = new string(displaytext);
             if (gamestate == 0)
-                spriteBatch.DrawString(computerfont2, full, new Vector2(100, defaultStatLoadTime + line * 20), tint, 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
+                spriteBatch.DrawString(computerfont2, full, new Vector2(100, 100 + line * 20), tint, 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
             else
-                spriteBatch.DrawString(computerfont, full, new Vector2(100, defaultStatLoadTime + line * 35), tint, 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
+                spriteBatch.DrawString(computerfont, full, new Vector2(100, 100 + line * 35), tint, 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
             return true;
 
         }

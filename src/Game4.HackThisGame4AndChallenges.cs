@@ -306,8 +306,8 @@ namespace HackThisGame
             string print = new string(toprint2);
 
             //DRAW
-            if (gamestate == 0) { spriteBatch.DrawString(computerfont2, print, new Vector2(100, defaultStatLoadTime + (line * 20)), Color.Chartreuse, 0, Vector2.Zero, 1.0f, 0, 1.0f); }
-            else { spriteBatch.DrawString(computerfont, print, new Vector2(100, defaultStatLoadTime + (line * 35)), Color.Chartreuse, 0, Vector2.Zero, 1.0f, 0, 1.0f); }
+            if (gamestate == 0) { spriteBatch.DrawString(computerfont2, print, new Vector2(100, 100 + (line * 20)), Color.Chartreuse, 0, Vector2.Zero, 1.0f, 0, 1.0f); }
+            else { spriteBatch.DrawString(computerfont, print, new Vector2(100, 100 + (line * 35)), Color.Chartreuse, 0, Vector2.Zero, 1.0f, 0, 1.0f); }
 
             return true;
 

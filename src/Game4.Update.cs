@@ -13,7 +13,7 @@ namespace HackThisGame
             keyState = Keyboard.GetState();
             GamePadState previousState = currentState;
             int elapsed = gameTime.ElapsedGameTime.Milliseconds;
-            if (gamestate == defaultStatLoadTime)
+            if (gamestate == 100)
             {
                 setMainScreen();
             }
@@ -61,7 +61,7 @@ namespace HackThisGame
                 {
                     if (gamestate == 0)
                     {
-                        gamestate = defaultStatLoadTime;
+                        gamestate = 100;
                         player = 1;
                         setMainScreen();
                         soundBank.PlayCue("Welcome");
@@ -80,7 +80,7 @@ namespace HackThisGame
                 {
                     if (gamestate == 0)
                     {
-                        gamestate = defaultStatLoadTime;
+                        gamestate = 100;
                         player = 2;
                         soundBank.PlayCue("Welcome");
                         setMainScreen();
@@ -99,7 +99,7 @@ namespace HackThisGame
                 {
                     if (gamestate == 0)
                     {
-                        gamestate = defaultStatLoadTime;
+                        gamestate = 100;
                         player = 3;
                         soundBank.PlayCue("Welcome");
                         setMainScreen();
@@ -118,7 +118,7 @@ namespace HackThisGame
                 {
                     if (gamestate == 0)
                     {
-                        gamestate = defaultStatLoadTime;
+                        gamestate = 100;
                         player = 4;
                         soundBank.PlayCue("Welcome");
                         setMainScreen();
@@ -195,7 +195,7 @@ namespace HackThisGame
                         blackbarY = -50;
                         mynewrandom = getnewrandom4(3000, 12000);
                     }
-                    if (gamestate == defaultStatLoadTime)
+                    if (gamestate == 100)
                     {
                         if (timeframe < 500)
                         {
@@ -411,7 +411,7 @@ namespace HackThisGame
                             }
                             if (menuoption == 5)
                             {
-                                stopatnumber = defaultStatLoadTime;
+                                stopatnumber = 100;
                                 failedmap = false;
                                 winmap = false;
                                 gamestate = 6;
@@ -519,7 +519,7 @@ namespace HackThisGame
                         if (gamestate == 1)
                         {
                             soundBank.PlayCue("cllick");
-                            gamestate = defaultStatLoadTime;
+                            gamestate = 100;
                             menuoption = 1;
                             loadStats(1);
                             setMainScreen();
@@ -757,7 +757,7 @@ namespace HackThisGame
                         {
                             blankoutcode1();
                         }
-                        if (animatetime < defaultStatLoadTime)
+                        if (animatetime < 100)
                         {
                             animatetime += elapsed;
                         }
@@ -961,7 +961,7 @@ namespace HackThisGame
                             }
                         }
                         backgroundtime += elapsed;
-                        if (backgroundtime > defaultStatLoadTime)
+                        if (backgroundtime > 100)
                         {
                             backgroundtime = 0;
                             if (currentFramebackground1.X < 1)
@@ -1157,7 +1157,7 @@ namespace HackThisGame
                             if (menuoption == 5 && !Guide.IsTrialMode)
                             {
                                 starttrace = false;
-                                stopatnumber = defaultStatLoadTime;
+                                stopatnumber = 100;
                                 failedservers = false;
                                 winservers = false;
                                 gamestate = 6;
@@ -1309,7 +1309,7 @@ namespace HackThisGame
                         if (gamestate == 1)
                         {
                             soundBank.PlayCue("cllick");
-                            gamestate = defaultStatLoadTime;
+                            gamestate = 100;
                             menuoption = 2;
                             loadStats(2);
                             setMainScreen();
@@ -1654,7 +1654,7 @@ namespace HackThisGame
                         {
                             blankoutcode2();
                         }
-                        if (animatetime < defaultStatLoadTime)
+                        if (animatetime < 100)
                         {
                             animatetime += elapsed;
                         }
@@ -1915,7 +1915,7 @@ namespace HackThisGame
                             }
                         }
                         backgroundtime += elapsed;
-                        if (backgroundtime > defaultStatLoadTime)
+                        if (backgroundtime > 100)
                         {
                             backgroundtime = 0;
                             if (currentFramebackground.X < 1)
@@ -2130,7 +2130,7 @@ namespace HackThisGame
                     if (startbuttonpressatimer)
                     {
                         buttonpressatimer += elapsed;
-                        if (buttonpressatimer > defaultStatLoadTime)
+                        if (buttonpressatimer > 100)
                         {
                             buttonpressa = false;
                         }
@@ -2246,7 +2246,7 @@ namespace HackThisGame
                             if (menuoption == 5 && !Guide.IsTrialMode)
                             {
                                 starttrace = false;
-                                stopatnumber = defaultStatLoadTime;
+                                stopatnumber = 100;
                                 winservers = false;
                                 gamestate = 6;
                                 restartservers3();
@@ -2435,7 +2435,7 @@ namespace HackThisGame
                         if (gamestate == 1)
                         {
                             soundBank.PlayCue("cllick");
-                            gamestate = defaultStatLoadTime;
+                            gamestate = 100;
                             menuoption = 3;
                             loadStats(3);
                             setMainScreen();
@@ -2838,7 +2838,7 @@ namespace HackThisGame
                         {
                             blankoutcode3(true);
                         }
-                        if (animatetime < defaultStatLoadTime)
+                        if (animatetime < 100)
                         {
                             animatetime += elapsed;
                         }
@@ -3118,7 +3118,7 @@ namespace HackThisGame
                             }
                         }
                         backgroundtime += elapsed;
-                        if (backgroundtime > defaultStatLoadTime)
+                        if (backgroundtime > 100)
                         {
                             backgroundtime = 0;
                             if (currentFramebackground.X < 1)
@@ -3240,7 +3240,7 @@ namespace HackThisGame
                             if (computertalktimer > computerrandom)
                             {
                                 computertalktimer = 0;
-                                computerrandom = getnewrandom3(defaultStatLoadTime, 200);
+                                computerrandom = getnewrandom3(100, 200);
                                 int face = getnewrandom3(1, 4);
                                 if (face == 1) computerface = computerfacetalking2;
                                 else if (face == 2) computerface = computerfacetalking1;
@@ -3337,7 +3337,7 @@ namespace HackThisGame
                             if (menuoption == 5 && !Guide.IsTrialMode)
                             {
                                 starttrace = false;
-                                stopatnumber = defaultStatLoadTime;
+                                stopatnumber = 100;
                                 winservers = false;
                                 accesslevel = 0;
                                 gamestate = 6;
@@ -3520,7 +3520,7 @@ namespace HackThisGame
                         if (gamestate == 1)
                         {
                             soundBank.PlayCue("cllick");
-                            gamestate = defaultStatLoadTime;
+                            gamestate = 100;
                             loadStats(4);
                             menuoption = 4;
                             setMainScreen();
@@ -3910,7 +3910,7 @@ namespace HackThisGame
                         {
                             blankoutcode4(true);
                         }
-                        if (animatetime < defaultStatLoadTime)
+                        if (animatetime < 100)
                         {
                             animatetime += elapsed;
                         }
@@ -4218,7 +4218,7 @@ namespace HackThisGame
                             }
                         }
                         backgroundtime += elapsed;
-                        if (backgroundtime > defaultStatLoadTime)
+                        if (backgroundtime > 100)
                         {
                             backgroundtime = 0;
                             if (currentFramebackground.X < 1)
@@ -4423,7 +4423,7 @@ namespace HackThisGame
                             }
                             if (menuoption == 5)
                             {
-                                stopatnumber = defaultStatLoadTime;
+                                stopatnumber = 100;
                                 failedmap = false;
                                 winmap = false;
                                 gamestate = 6;
@@ -4522,7 +4522,7 @@ namespace HackThisGame
                         if (gamestate == 1)
                         {
                             soundBank.PlayCue("cllick");
-                            gamestate = defaultStatLoadTime;
+                            gamestate = 100;
                             loadStats(5);
                             menuoption = 5;
                             setMainScreen();
@@ -4545,7 +4545,7 @@ namespace HackThisGame
                                 showstart = false;
                                 level = 0;
                                 soundBank.PlayCue("cllick");
-                                gamestate = defaultStatLoadTime;
+                                gamestate = 100;
                                 menuoption = 5;
                                 loadStats(5);
                                 setMainScreen();
@@ -4764,7 +4764,7 @@ namespace HackThisGame
                         {
                             blankoutcode5();
                         }
-                        if (animatetime < defaultStatLoadTime)
+                        if (animatetime < 100)
                         {
                             animatetime += elapsed;
                         }
