@@ -671,43 +671,6 @@ namespace HackThisGame
         }
 
 
-        static void ourSaveDevice_DeviceSelectCanceled(object sender,
-            SaveDeviceEventArgs e)
-        {
-            e.Response = SaveDeviceEventResponse.Force;
-        }
-
-        static void ourSaveDevice_DeviceDisconnected(object sender,
-    SaveDeviceEventArgs e)
-        {
-            e.Response = SaveDeviceEventResponse.Force;
-        }
-
-        static void ourSaveDevice_DeviceSelected(object sender,
-            EventArgs e)
-        {
-            // Store the device as a static variable so it can
-            // be accessed from any screen
-            Global.SaveDevice = (SaveDevice)sender;
-        }
-
-        private void SaveToDevice(System.IO.Stream stream)
-        {
-            using (StreamWriter writer = new StreamWriter(stream))
-            {
-                writer.WriteLine(maxaccess);
-                for (int i = 1; i <= 30; i++)
-                {
-                    writer.WriteLine(lockedlevels1[i - 1]);
-
-
-                }
-
-            }
-        }
-
-
-
         static void ourSaveDevice_DeviceSelectCanceled1(object sender,
             SaveDeviceEventArgs e)
         {
@@ -715,7 +678,7 @@ namespace HackThisGame
         }
 
         static void ourSaveDevice_DeviceDisconnected1(object sender,
-            SaveDeviceEventArgs e)
+    SaveDeviceEventArgs e)
         {
             e.Response = SaveDeviceEventResponse.Force;
         }
@@ -733,9 +696,9 @@ namespace HackThisGame
             using (StreamWriter writer = new StreamWriter(stream))
             {
                 writer.WriteLine(maxaccess);
-                for (int i = 1; i <= 26; i++)
+                for (int i = 1; i <= 30; i++)
                 {
-                    writer.WriteLine(lockedlevels2[i - 1]);
+                    writer.WriteLine(lockedlevels1[i - 1]);
 
 
                 }
@@ -746,7 +709,7 @@ namespace HackThisGame
 
 
         static void ourSaveDevice_DeviceSelectCanceled2(object sender,
-SaveDeviceEventArgs e)
+            SaveDeviceEventArgs e)
         {
             e.Response = SaveDeviceEventResponse.Force;
         }
@@ -769,19 +732,21 @@ SaveDeviceEventArgs e)
         {
             using (StreamWriter writer = new StreamWriter(stream))
             {
-
-                writer.WriteLine(supercomputerhints);
                 writer.WriteLine(maxaccess);
                 for (int i = 1; i <= 26; i++)
                 {
-                    writer.WriteLine(lockedlevels3[i - 1]);
+                    writer.WriteLine(lockedlevels2[i - 1]);
+
+
                 }
+
             }
         }
 
 
+
         static void ourSaveDevice_DeviceSelectCanceled3(object sender,
-            SaveDeviceEventArgs e)
+SaveDeviceEventArgs e)
         {
             e.Response = SaveDeviceEventResponse.Force;
         }
@@ -804,16 +769,15 @@ SaveDeviceEventArgs e)
         {
             using (StreamWriter writer = new StreamWriter(stream))
             {
+
                 writer.WriteLine(supercomputerhints);
                 writer.WriteLine(maxaccess);
-
                 for (int i = 1; i <= 26; i++)
                 {
-                    writer.WriteLine(lockedlevels4[i - 1]);
+                    writer.WriteLine(lockedlevels3[i - 1]);
                 }
             }
         }
-
 
 
         static void ourSaveDevice_DeviceSelectCanceled4(object sender,
@@ -837,6 +801,42 @@ SaveDeviceEventArgs e)
         }
 
         private void SaveToDevice4(System.IO.Stream stream)
+        {
+            using (StreamWriter writer = new StreamWriter(stream))
+            {
+                writer.WriteLine(supercomputerhints);
+                writer.WriteLine(maxaccess);
+
+                for (int i = 1; i <= 26; i++)
+                {
+                    writer.WriteLine(lockedlevels4[i - 1]);
+                }
+            }
+        }
+
+
+
+        static void ourSaveDevice_DeviceSelectCanceled5(object sender,
+            SaveDeviceEventArgs e)
+        {
+            e.Response = SaveDeviceEventResponse.Force;
+        }
+
+        static void ourSaveDevice_DeviceDisconnected5(object sender,
+            SaveDeviceEventArgs e)
+        {
+            e.Response = SaveDeviceEventResponse.Force;
+        }
+
+        static void ourSaveDevice_DeviceSelected5(object sender,
+            EventArgs e)
+        {
+            // Store the device as a static variable so it can
+            // be accessed from any screen
+            Global.SaveDevice = (SaveDevice)sender;
+        }
+
+        private void SaveToDevice5(System.IO.Stream stream)
         {
             using (StreamWriter writer = new StreamWriter(stream))
             {

@@ -821,7 +821,7 @@ namespace HackThisGame
             if (Global.SaveDevice.IsReady)
             {
                 Global.SaveDevice.SaveAsync(Global.containerName, Global.fileName_options2,
-                    SaveToDevice1);
+                    SaveToDevice2);
 
                 operationPending = false;
             }
