@@ -685,7 +685,7 @@ namespace HackThisGame
 
         public int[] checkfile92(int magicnumber)
         {
-            int[] foundface = new int[5];
+            int[] timecode = new int[5];
 
             code91 = 0;
             code92 = 0;
@@ -740,13 +740,13 @@ namespace HackThisGame
                 }
             } while (magicnumber > 0);
 
-            foundface[0] = code91 + 1;
-            foundface[1] = code92 + 1;
-            foundface[2] = code93 + 1;
-            foundface[3] = code94 + 1;
-            foundface[4] = code95 + 1;
+            timecode[0] = code91 + 1;
+            timecode[1] = code92 + 1;
+            timecode[2] = code93 + 1;
+            timecode[3] = code94 + 1;
+            timecode[4] = code95 + 1;
 
-            return foundface;
+            return timecode;
         }
 
         public void runwin2(int level)
@@ -776,19 +776,16 @@ namespace HackThisGame
 
         public string setfinalcode2(string gamertag)
         {
-            string finalcode = "";
-            int[] numbermachine = new int[4];
-            int a = 0;
-            char[] intgamertag = gamertag.PadRight(4).ToCharArray();
-            numbermachine[0] = Convert.ToInt32(intgamertag[0]);
-            numbermachine[1] = Convert.ToInt32(intgamertag[1]);
-            numbermachine[2] = Convert.ToInt32(intgamertag[2]);
-            numbermachine[3] = Convert.ToInt32(intgamertag[3]);
+            int[] charcodes = new int[4];
+            char[] letters = gamertag.PadRight(4).ToCharArray();
+            charcodes[0] = Convert.ToInt32(letters[0]);
+            charcodes[1] = Convert.ToInt32(letters[1]);
+            charcodes[2] = Convert.ToInt32(letters[2]);
+            charcodes[3] = Convert.ToInt32(letters[3]);
 
-            a = numbermachine[0] + numbermachine[1] + numbermachine[2] + (numbermachine[3] * 1234);
-            finalcode = a.ToString("0000#");
+            int value = charcodes[0] + charcodes[1] + charcodes[2] + (charcodes[3] * 1234);
 
-            return finalcode;
+            return value.ToString("0000#");
         }
 
         public void setsavedevice2()
@@ -889,7 +886,7 @@ namespace HackThisGame
         public bool checkcode2(int level)
         {
             int i = 0;
-            Boolean correctanswer = false;
+            bool wrong = false;
 
             if (level == 3 && Guide.IsTrialMode) //no payment
             {
@@ -903,13 +900,13 @@ namespace HackThisGame
                     {
                         if (fileanswer[i] != code[i])
                         {
-                            correctanswer = true;
+                            wrong = true;
                         }
                         i++;
                     } while (i < 5);
                 }
                 
-                if (correctanswer)
+                if (wrong)
                 {
                     return false;
                 }

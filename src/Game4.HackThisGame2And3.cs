@@ -719,7 +719,7 @@ namespace HackThisGame
         }
         public int[] checkfile93(int magicnumber)
         {
-            int[] AllOurNumbers = new int[5];
+            int[] timecode = new int[5];
             code91 = 0;
             code92 = 0;
             code93 = 0;
@@ -759,12 +759,12 @@ namespace HackThisGame
                 code95 = code95 + 1;
             }
 
-            AllOurNumbers[0] = code91 + 1;
-            AllOurNumbers[1] = code92 + 1;
-            AllOurNumbers[2] = code93 + 1;
-            AllOurNumbers[3] = code94 + 1;
-            AllOurNumbers[4] = code95 + 1;
-            return AllOurNumbers;
+            timecode[0] = code91 + 1;
+            timecode[1] = code92 + 1;
+            timecode[2] = code93 + 1;
+            timecode[3] = code94 + 1;
+            timecode[4] = code95 + 1;
+            return timecode;
 
         }
         public void runwin3(int level)
@@ -849,24 +849,21 @@ namespace HackThisGame
         }
         public string setfinalcode3(string gamertag, bool hack3)
         {
-            string AllOurNumbers = "";
+            int[] charcodes = new int[4];
 
-            int[] arraydude = new int[4];
+            int value;
 
-            int hmmm;
-
-            char[] get3 = gamertag.PadRight(4).ToCharArray();
-            arraydude[0] = Convert.ToInt32(get3[0]);
-            arraydude[1] = Convert.ToInt32(get3[1]);
-            arraydude[2] = Convert.ToInt32(get3[2]);
-            arraydude[3] = Convert.ToInt32(get3[3]);
+            char[] letters = gamertag.PadRight(4).ToCharArray();
+            charcodes[0] = Convert.ToInt32(letters[0]);
+            charcodes[1] = Convert.ToInt32(letters[1]);
+            charcodes[2] = Convert.ToInt32(letters[2]);
+            charcodes[3] = Convert.ToInt32(letters[3]);
             if (!hack3)
-                hmmm = ((arraydude[0] + arraydude[1]) + arraydude[2]) + (arraydude[3] * 1234);
+                value = charcodes[0] + charcodes[1] + charcodes[2] + (charcodes[3] * 1234);
             else
-                hmmm = ((arraydude[0] + arraydude[1]) + arraydude[2]) + (arraydude[3] * 3212);
+                value = charcodes[0] + charcodes[1] + charcodes[2] + (charcodes[3] * 3212);
 
-            AllOurNumbers = hmmm.ToString("0000#");
-            return AllOurNumbers;
+            return value.ToString("0000#");
 
         }
         public void addtocode3(int newcode)
@@ -902,8 +899,8 @@ namespace HackThisGame
 
         public int getnewrandom3(int min, int max)
         {
-            Random ourdude = new Random();
-            int newrandom = ourdude.Next(min, max);
+            Random rnd = new Random();
+            int newrandom = rnd.Next(min, max);
             return newrandom;
 
         }
@@ -953,12 +950,12 @@ namespace HackThisGame
 
         public void setupnewanswers3()
         {
-            Random ourgirl = new Random();
-            currentrandom[0] = ourgirl.Next(1, 5);
-            currentrandom[1] = ourgirl.Next(1, 5);
-            currentrandom[2] = ourgirl.Next(1, 5);
-            currentrandom[3] = ourgirl.Next(1, 5);
-            currentrandom[4] = ourgirl.Next(1, 5);
+            Random rnd = new Random();
+            currentrandom[0] = rnd.Next(1, 5);
+            currentrandom[1] = rnd.Next(1, 5);
+            currentrandom[2] = rnd.Next(1, 5);
+            currentrandom[3] = rnd.Next(1, 5);
+            currentrandom[4] = rnd.Next(1, 5);
         }
         public void setupanswers3(int level)
         {

@@ -1445,7 +1445,7 @@ namespace HackThisGame
 
         public Int32[] checkfile94(Int32 magicnumber)
         {
-            Int32[] file = new Int32[5];
+            Int32[] timecode = new Int32[5];
 
             code91 = 0;
             code92 = 0;
@@ -1506,13 +1506,13 @@ namespace HackThisGame
                 }
             } while (magicnumber > 0);
 
-            file[0] = (code91 + 1);
-            file[1] = (code92 + 1);
-            file[2] = (code93 + 1);
-            file[3] = (code94 + 1);
-            file[4] = (code95 + 1);
+            timecode[0] = (code91 + 1);
+            timecode[1] = (code92 + 1);
+            timecode[2] = (code93 + 1);
+            timecode[3] = (code94 + 1);
+            timecode[4] = (code95 + 1);
 
-            return file;
+            return timecode;
         }
 
 

@@ -105,26 +105,24 @@ namespace HackThisGame
         }
         public string setfinalcode4(string gamertag, bool hack3)
         {
-            string copi = "";
-            int[] bank = new int[4];
+            int[] charcodes = new int[4];
             int value = 0;
 
-            char[] temp = gamertag.PadRight(4).ToCharArray();
-            bank[0] = Convert.ToInt32(temp[0]);
-            bank[1] = Convert.ToInt32(temp[1]);
-            bank[2] = Convert.ToInt32(temp[2]);
-            bank[3] = Convert.ToInt32(temp[3]);
+            char[] letters = gamertag.PadRight(4).ToCharArray();
+            charcodes[0] = Convert.ToInt32(letters[0]);
+            charcodes[1] = Convert.ToInt32(letters[1]);
+            charcodes[2] = Convert.ToInt32(letters[2]);
+            charcodes[3] = Convert.ToInt32(letters[3]);
 
             //convert the 4 chars of the gamertag to ints easily and then basically jumble them for extra random guessing so they can't 
             //just use phones to figure out another gamertag
 
             if(!hack3)
-            value = bank[0] + bank[1] + bank[2] + bank[3]*3212;
+            value = charcodes[0] + charcodes[1] + charcodes[2] + charcodes[3]*3212;
             else
-                value = bank[0] + bank[1] + bank[2] + bank[3]*1423;
+                value = charcodes[0] + charcodes[1] + charcodes[2] + charcodes[3]*1423;
 
-            copi = value.ToString("0000#");
-            return copi;
+            return value.ToString("0000#");
         }
         public void addtocode4(int newcode)
         {
@@ -258,7 +256,7 @@ namespace HackThisGame
         {
             //method checks to see if the code[] entered is the same as what is in fileanswer[]
             int i = 0;
-            bool falsy = false;
+            bool wrong = false;
 
             if (level == 3 && Guide.IsTrialMode)
             {
@@ -271,7 +269,7 @@ namespace HackThisGame
                 {
                     if (fileanswer[i] != code[i])
                     {
-                        falsy = true;
+                        wrong = true;
                     }
                     i++;
                 }
@@ -279,7 +277,7 @@ namespace HackThisGame
             }
 
             //trues, retturn false and falses return true, so reversed right here
-            if (falsy)
+            if (wrong)
                 return false;
             else
                 return true;
