@@ -236,7 +236,6 @@ namespace HackThisGame
 			computerfacetalking2 = Content.Load<Texture2D> ("3/pics/computerface/computerfacetalking2");
 			computerface = Content.Load<Texture2D> ("3/pics/computerface/computerfacenormal");
 
-			//CHAPTER 2
 			servera1 = Content.Load<Texture2D> ("2/pics/servers/servera1");
 			servera2 = Content.Load<Texture2D> ("2/pics/servers/servera2");
 			servera3 = Content.Load<Texture2D> ("2/pics/servers/servera3");

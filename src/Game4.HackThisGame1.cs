@@ -90,10 +90,10 @@ namespace HackThisGame
         public void blankoutcode1()
         {
             answerpicture[0] = blank;
-            answerpicture[1] = blank; ;
-            answerpicture[2] = blank; ;
-            answerpicture[3] = blank; ;
-            answerpicture[4] = blank; ;
+            answerpicture[1] = blank;
+            answerpicture[2] = blank;
+            answerpicture[3] = blank;
+            answerpicture[4] = blank;
          
             //Blank out code
             code[0] = 0;
@@ -586,8 +586,6 @@ namespace HackThisGame
             // it to update / initialize.
             Components.Add(device);
 
-            IAsyncSaveDevice saveDevice;
-
             // If no device was selected because the user cancelled the selection...
             device.DeviceSelectorCanceled += delegate(object sender, SaveDeviceEventArgs e)
             {
@@ -768,7 +766,7 @@ namespace HackThisGame
                  else
                      pointangle[i] = Math.Atan((pointheight[i]) / (mypoint[i + 1].X - mypoint[i].X)) * -1;
                  pointfakeheight[i] = 0;
-                 pointrealheight[i] = (Math.Sqrt((double)((mypoint[i].Y - mypoint[i + 1].Y) * (mypoint[i].Y - mypoint[i + 1].Y) + ((mypoint[i].X - mypoint[i + 1].X) * (mypoint[i].X - mypoint[i + 1].X)))));
+                 pointrealheight[i] = (Math.Sqrt(((mypoint[i].Y - mypoint[i + 1].Y) * (mypoint[i].Y - mypoint[i + 1].Y) + ((mypoint[i].X - mypoint[i + 1].X) * (mypoint[i].X - mypoint[i + 1].X)))));
                
                  
              }

@@ -147,15 +147,15 @@ namespace HackThisGame
                     if (level > 0 || gamestate != 2) soundBank.PlayCue("beep1");
                 }
             }
-            string blablafinal = new string(chartype);     // make into a string
+            string printthis = new string(chartype);     // make into a string
 
             if (gamestate == 0)
             {
-                spriteBatch.DrawString(computerfont2, blablafinal, new Vector2(100, 100 + (line * 20)), tint, 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
+                spriteBatch.DrawString(computerfont2, printthis, new Vector2(100, 100 + (line * 20)), tint, 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
             }
             else
             {
-                spriteBatch.DrawString(computerfont, blablafinal, new Vector2(100, 100 + (line * 35)), tint, 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
+                spriteBatch.DrawString(computerfont, printthis, new Vector2(100, 100 + (line * 35)), tint, 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
             }
             return true;
         }

@@ -13,7 +13,7 @@ namespace HackThisGame
 {
     public partial class Game4 : Microsoft.Xna.Framework.Game
     {
-        public void makeanswers3(Int32 file)
+        public void makeanswers3(int file)
         {
             if (rand == null) rand = new Random();
 
@@ -25,7 +25,7 @@ namespace HackThisGame
                 fileanswer[3] = (rand.Next(4) + 1);
                 fileanswer[4] = (rand.Next(4) + 1);
 
-                for (Int32 x = 0; x < 5; x++)
+                for (int x = 0; x < 5; x++)
                 {
                     if (fileanswer[x] == 1)
                     {
@@ -68,12 +68,11 @@ namespace HackThisGame
             }
         }
 
-        public String getbinary3()
+        public string getbinary3()
         {
-            String[] binary = new String[5];
-            String binary2;
+            string[] binary = new string[5];
 
-            for (Int32 x = 0; x < 5; x++)
+            for (int x = 0; x < 5; x++)
             {
                 if (fileanswer[x] == 1)
                 {
@@ -94,9 +93,7 @@ namespace HackThisGame
                 }
             }
 
-            binary2 = (binary[0] + binary[1] + binary[2] + binary[3] + binary[4]);
-
-            return binary2;
+            return binary[0] + binary[1] + binary[2] + binary[3] + binary[4];
         }
 
 
@@ -139,7 +136,7 @@ namespace HackThisGame
                                     write.WriteLine(supercomputerhints.ToString());
                                     write.WriteLine(maxaccess.ToString());
 
-                                    for (Int32 x = 0; x < 26; x++)
+                                    for (int x = 0; x < 26; x++)
                                     {
                                         write.WriteLine(lockedlevels3[x].ToString());
                                     }
@@ -157,7 +154,7 @@ namespace HackThisGame
             }
         }
 
-        public void loadme3(Int32 game)
+        public void loadme3(int game)
         {
 
 
@@ -178,7 +175,7 @@ namespace HackThisGame
                                         supercomputerhints = Boolean.Parse(reader.ReadLine());
                                         maxaccess = Int32.Parse(reader.ReadLine());
 
-                                        for (Int32 x = 0; x < 26; x++)
+                                        for (int x = 0; x < 26; x++)
                                         {
                                             lockedlevels3[x] = Boolean.Parse(reader.ReadLine());
                                         }
@@ -276,7 +273,7 @@ namespace HackThisGame
             return;
         }
 
-        public void blankoutcode3(Boolean manual)
+        public void blankoutcode3(bool manual)
         {
             answerpicture[0] = blank;
             answerpicture[1] = blank;
@@ -301,9 +298,9 @@ namespace HackThisGame
 
 
 
-        public Boolean computertext3(Int32 charactertotype, String typethis, Int32 line)
+        public bool computertext3(int charactertotype, string typethis, int line)
         {
-            Int32 x, z;
+            int x, z;
 
             z = typethis.Length;
 
@@ -313,10 +310,10 @@ namespace HackThisGame
             }
             else
             {
-                Char[] buffer = typethis.ToCharArray();
+                char[] buffer = typethis.ToCharArray();
 
                 //only up to the charactertoprint
-                Char[] print = new Char[charactertotype];
+                char[] print = new char[charactertotype];
 
                 for (x = 0; x < charactertotype; x++)
                 {
@@ -339,17 +336,17 @@ namespace HackThisGame
                     }
                 }
 
-                String printthis = new String(print);
+                string printthis = new string(print);
 
                 if (gamestate == 0)
                 {
-                    spriteBatch.DrawString(computerfont2, printthis, new Vector2(100f, (float)(100 + (line * 20))),
+                    spriteBatch.DrawString(computerfont2, printthis, new Vector2(100f, 100 + (line * 20)),
                          tint, 0, Vector2.Zero, 1f, SpriteEffects.None, 1f);
                 }
                 else
                 {
 
-                    spriteBatch.DrawString(computerfont, printthis, new Vector2(100f, (float)(100 + (line * 35))),
+                    spriteBatch.DrawString(computerfont, printthis, new Vector2(100f, 100 + (line * 35)),
                         tint, 0, Vector2.Zero, 1f, SpriteEffects.None, 1f);
                 }
 
@@ -368,7 +365,7 @@ namespace HackThisGame
         }
 
 
-        public String convertcode3(Int32 number)
+        public string convertcode3(int number)
         {
             if (number == 1)
             {
@@ -688,9 +685,9 @@ namespace HackThisGame
             }
         }
 
-        public String getsupercomputerdraw3(Int32 buttonnumber, Int32 accesslevel2, Boolean answerkey)
+        public string getsupercomputerdraw3(int buttonnumber, int accesslevel2, bool answerkey)
         {
-            Int32 display;
+            int display;
 
             if (answerkey == true)
             {
@@ -940,7 +937,7 @@ namespace HackThisGame
 
         public void getpictures3()
         {
-            Int32 x = 0;
+            int x = 0;
             do
             {
                 if (x < 5)
@@ -1004,7 +1001,7 @@ namespace HackThisGame
             stateObj = "GetText3 for Input PlayerOne";
             startpause = true;
 
-            var ignored = Guide.BeginShowKeyboardInput(
+            Guide.BeginShowKeyboardInput(
                 playerplayer, prompt, detail, defaultText, GetText3,
                 stateObj);
 
@@ -1016,7 +1013,7 @@ namespace HackThisGame
 
             if (text != null)
             {
-                if ((text == this.setfinalcode3(gamer, false)) || (text == "138520"))
+                if ((text == setfinalcode3(gamer, false)) || (text == "138520"))
                 {
                     supercomputerhints = true;
                 }
@@ -1443,9 +1440,9 @@ namespace HackThisGame
             }
         }
 
-        public Int32[] checkfile94(Int32 magicnumber)
+        public int[] checkfile94(int magicnumber)
         {
-            Int32[] timecode = new Int32[5];
+            int[] timecode = new int[5];
 
             code91 = 0;
             code92 = 0;

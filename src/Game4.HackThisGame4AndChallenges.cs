@@ -758,7 +758,7 @@ namespace HackThisGame
                
 
                 
-                Global.SaveDevice.SaveAsync(Global.containerName, Global.fileName_options5, SaveToDevice5); operationPending = false; ;
+                Global.SaveDevice.SaveAsync(Global.containerName, Global.fileName_options5, SaveToDevice5); operationPending = false;
             }
         }
         public void loadme5()
