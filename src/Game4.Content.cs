@@ -12,7 +12,7 @@ namespace HackThisGame
 	public partial class Game4 : Game
 	{
 
-		public void Initialize2()
+		public void InitializeGame()
 		{
 			total1 = 0;
 			total2 = 0;

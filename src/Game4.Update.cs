@@ -253,28 +253,28 @@ namespace HackThisGame
                             {
                                 GAMETYPE = 1;
                                 gamestate = 1;
-                                Initialize2();
+                                InitializeGame();
                                 menuoption = 1;
                             }
                             else if (menuoption == 2)
                             {
                                 GAMETYPE = 2;
                                 gamestate = 1;
-                                Initialize2();
+                                InitializeGame();
                                 menuoption = 1;
                             }
                             else if (menuoption == 3)
                             {
                                 GAMETYPE = 3;
                                 gamestate = 1;
-                                Initialize2();
+                                InitializeGame();
                                 menuoption = 1;
                             }
                             else if (menuoption == 4)
                             {
                                 GAMETYPE = 4;
                                 gamestate = 1;
-                                Initialize2();
+                                InitializeGame();
                                 menuoption = 1;
                             }
                             else if (menuoption == 5)
@@ -283,7 +283,7 @@ namespace HackThisGame
                                 else
                                 {
                                     GAMETYPE = 5;
-                                    Initialize2();
+                                    InitializeGame();
                                     menuoption = 1;
                                     if (!operationPending)
                                     {
