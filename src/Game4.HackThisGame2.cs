@@ -791,26 +791,24 @@ namespace HackThisGame
         public void setsavedevice2()
         {
 			EasyStorageSettings.SetSupportedLanguages(Language.English, Language.French, Language.German);
-			IAsyncSaveDevice device;
-			SharedSaveDevice temp = new SharedSaveDevice();
-			this.Components.Add(temp);
-			device = temp;
-			temp.DeviceSelectorCanceled += (sender, device_e) =>
+			SharedSaveDevice device = new SharedSaveDevice();
+			Components.Add(device);
+			device.DeviceSelectorCanceled += (sender, device_e) =>
 			{
 				device_e.Response = DeviceSelectorResponse.Retry;
 			};
-			temp.DeviceDisconnected += (sender, device_e) =>
+			device.DeviceDisconnected += (sender, device_e) =>
 			{
 				// We probably want to ensure the device
 				// is selected the next time we try
 				// to save or load a file
 				device_e.Response = DeviceDisconnectedResponse.ForceReselect;
 			};
-			temp.PromptForDevice();
-			temp.DeviceSelected += (sender, device_e) =>
+			device.PromptForDevice();
+			device.DeviceSelected += (sender, device_e) =>
 			{
 			};
-			Global.SaveDevice = temp;
+			Global.SaveDevice = device;
         }
 
         public void saveme2()

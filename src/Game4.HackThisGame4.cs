@@ -924,10 +924,8 @@ namespace HackThisGame
                Language.SimplifiedChinese,
                 Language.English,
                 Language.French );
-            IAsyncSaveDevice saveDevice;
             SharedSaveDevice sharedSaveDevice = new SharedSaveDevice();
             Components.Add(sharedSaveDevice);
-            saveDevice = sharedSaveDevice;
 
             sharedSaveDevice.DeviceSelectorCanceled +=
                 delegate(object sender, SaveDeviceEventArgs e)

@@ -736,18 +736,16 @@ namespace HackThisGame
           
             
             EasyStorage.EasyStorageSettings.SetSupportedLanguages(EasyStorage.Language.German, EasyStorage.Language.English, EasyStorage.Language.Chinese);
-            EasyStorage.IAsyncSaveDevice aSyncDevice;
-            EasyStorage.SharedSaveDevice device1 = new EasyStorage.SharedSaveDevice();
-            Components.Add(device1);
-            aSyncDevice = device1;
-            device1.DeviceSelectorCanceled += (sender, e) => { };
-            device1.DeviceDisconnected += (sender, e) => { };
-            device1.PromptForDevice(); 
-            device1.DeviceSelected += (obj, args) =>
+            EasyStorage.SharedSaveDevice device = new EasyStorage.SharedSaveDevice();
+            Components.Add(device);
+            device.DeviceSelectorCanceled += (sender, e) => { };
+            device.DeviceDisconnected += (sender, e) => { };
+            device.PromptForDevice(); 
+            device.DeviceSelected += (obj, args) =>
             {
 
             };
-            Global.SaveDevice = device1;
+            Global.SaveDevice = device;
         }
         public void saveme5()
         {
