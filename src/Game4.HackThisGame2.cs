@@ -793,19 +793,19 @@ namespace HackThisGame
 			EasyStorageSettings.SetSupportedLanguages(Language.English, Language.French, Language.German);
 			SharedSaveDevice device = new SharedSaveDevice();
 			Components.Add(device);
-			device.DeviceSelectorCanceled += (sender, device_e) =>
+			device.DeviceSelectorCanceled += (sender, e) =>
 			{
-				device_e.Response = DeviceSelectorResponse.Retry;
+				e.Response = SaveDeviceEventResponse.Force;
 			};
-			device.DeviceDisconnected += (sender, device_e) =>
+			device.DeviceDisconnected += (sender, e) =>
 			{
 				// We probably want to ensure the device
 				// is selected the next time we try
 				// to save or load a file
-				device_e.Response = DeviceDisconnectedResponse.ForceReselect;
+				e.Response = SaveDeviceEventResponse.Force;
 			};
 			device.PromptForDevice();
-			device.DeviceSelected += (sender, device_e) =>
+			device.DeviceSelected += (sender, e) =>
 			{
 			};
 			Global.SaveDevice = device;

@@ -11,10 +11,6 @@ namespace EasyStorage
 
     public enum SaveDeviceEventResponse { Force }
 
-    public enum DeviceSelectorResponse { Retry }
-
-    public enum DeviceDisconnectedResponse { ForceReselect }
-
     public static class EasyStorageSettings
     {
         public static void SetSupportedLanguages(params Language[] languages)
@@ -24,7 +20,7 @@ namespace EasyStorage
 
     public class SaveDeviceEventArgs : EventArgs
     {
-        public Enum Response { get; set; }
+        public SaveDeviceEventResponse Response { get; set; }
     }
 
     public interface IAsyncSaveDevice
