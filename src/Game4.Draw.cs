@@ -1965,7 +1965,7 @@ namespace HackThisGame
                             spriteBatch.DrawString(computerfont, "File Access level " + maxaccess, new Vector2(100, 580), Color.Chartreuse);
                         if (level < 25)
                         {
-                            if (gamestate == 2 && level > 0 && !lockedlevels1[level + 1])
+                            if (gamestate == 2 && level > 0 && !lockedlevelsC[level + 1])
                                 spriteBatch.DrawString(computerfont, "Hacking File " + level + "....", new Vector2(100, 620), Color.Chartreuse);
                             else if (gamestate == 2 && level > 0)
                                 spriteBatch.DrawString(computerfont, "File " + level + " Hacked RB: next level", new Vector2(100, 620), Color.Chartreuse);

@@ -748,7 +748,7 @@ namespace HackThisGame
              {
                  do
                  {
-                     newpoint = getnewrandom1(0, 24);
+                     newpoint = getnewrandom1(0, 25);
                  } while (newpoint == oldpoint);
                  oldpoint = newpoint;
                  setuppoint1(newpoint, i);

@@ -655,15 +655,14 @@ namespace HackThisGame
                 {
                     //finale
                     computerdraw[0] = "  ---------------------";
-                    computerdraw[0] = " |   HACK COMPLETE     |";
-                    computerdraw[1] = " | Final Code Unlocked |";
-                    computerdraw[2] = "  --------------------- ";
-                    computerdraw[3] = "    Top Hackers:";
-                    computerdraw[4] = "    1. PixelFalcon";
-                    computerdraw[5] = "    2. QuietOtter";
-                    computerdraw[6] = "    3. Amber Lantern";
-                    computerdraw[7] = "    4. NorthKettle";
-                    computerdraw[8] = "";
+                    computerdraw[1] = " |   HACK COMPLETE     |";
+                    computerdraw[2] = " | Final Code Unlocked |";
+                    computerdraw[3] = "  --------------------- ";
+                    computerdraw[4] = "    Top Hackers:";
+                    computerdraw[5] = "    1. PixelFalcon";
+                    computerdraw[6] = "    2. QuietOtter";
+                    computerdraw[7] = "    3. Amber Lantern";
+                    computerdraw[8] = "    4. NorthKettle";
                     computerdraw[9] = "";
                 }
                 #endregion

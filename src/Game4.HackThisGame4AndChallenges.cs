@@ -849,7 +849,7 @@ namespace HackThisGame
             {
                 do
                 {
-                    rand = getnewrandom5(0, 24);
+                    rand = getnewrandom5(0, 25);
                 } while (rand == place);
                 place = rand;
                 setuppoint5(rand, loop);

@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -85,6 +87,8 @@ namespace HackThisGame.Tests
             Assert.Equal("Access Level: 1", game.Screen[0]);
             Assert.Equal(1, game.Get<int>("maxaccess"));
             Assert.Equal("1", File.ReadAllLines(game.SaveFile(Global.fileName_options))[0]);
+            // Every one of the 25 map locations can be picked, the last (356, 365) too.
+            Assert.Contains(new Vector2(356, 365), Enumerable.Range(0, 5).SelectMany(_ => { game.Call("setupmap1"); return game.Get<Vector2[]>("mypoint"); }));
         }
 
         [Fact]

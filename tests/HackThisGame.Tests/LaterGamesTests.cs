@@ -79,6 +79,20 @@ namespace HackThisGame.Tests
             Assert.Equal("           Y Y    ", game.Screen[2]);
         }
 
+        [Fact]
+        public void WinningFileTwentyFourShowsTheWholeHackCompleteBox()
+        {
+            using GameDriver game = new GameDriver(paid: true);
+            game.ToMainMenu();
+            game.OpenGame(2);
+            game.Get<bool[]>("lockedlevels2")[24] = true;
+            game.Press(Keys.Down, Keys.D1, Keys.Right, Keys.Right, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.D1);
+            Assert.Equal(24, game.Get<int>("level"));
+            game.EnterAnswer();
+            game.Until(() => game.Get<int>("level") == 25);
+            Assert.Equal(new[] { "  ---------------------", " |   HACK COMPLETE     |" }, game.Screen[0..2]);
+        }
+
         // The final code is the last row of Top Secret: row 2 in game 2, row 3 in games 3 and 4;
         // a gamer tag may be shorter than the four characters the code is made from.
         [Theory]
