@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using HackThisGame;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
@@ -65,6 +66,12 @@ namespace HackThisGame.Tests
             for (int i = 0; i < 2000 && !done(); i++)
                 Frame(milliseconds, held);
             Assert.True(done());
+        }
+
+        // The on-screen keyboard answers on a thread of its own: wait for it in time, not in frames.
+        public void UntilKeyboardAnswers()
+        {
+            Assert.True(SpinWait.SpinUntil(() => !Get<bool>("startpause"), 10000));
         }
 
         // Past the logo and the title, into the main menu.

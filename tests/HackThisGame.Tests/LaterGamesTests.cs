@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -159,10 +158,10 @@ namespace HackThisGame.Tests
             game.Press(Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.D1);
             Assert.Equal(7, game.Get<int>("gamestate"));
             game.Press(Keys.D1);
-            Assert.True(SpinWait.SpinUntil(() => !game.Get<bool>("startpause"), 10000)); // the keyboard answers on a thread of its own
+            game.UntilKeyboardAnswers();
             Assert.False(game.Get<bool>("supercomputerhints"));
             game.Press(Keys.D1);
-            Assert.True(SpinWait.SpinUntil(() => !game.Get<bool>("startpause"), 10000)); // the keyboard answers on a thread of its own
+            game.UntilKeyboardAnswers();
             Assert.True(game.Get<bool>("supercomputerhints"));
             Assert.Equal("True", File.ReadAllLines(game.SaveFile(saveFile))[0]);
         }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -73,7 +72,7 @@ namespace HackThisGame.Tests
             Console.SetIn(new StringReader(code + "\n"));
             game.ToMainMenu();
             game.Press(Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.Down, Keys.D1);
-            Assert.True(SpinWait.SpinUntil(() => !game.Get<bool>("startpause"), 10000)); // the keyboard answers on a thread of its own
+            game.UntilKeyboardAnswers();
             foreach (string levels in new[] { "lockedlevels2", "lockedlevels3", "lockedlevels4" })
                 Assert.Equal(levels == unlocked, game.Get<bool[]>(levels)[..25].All(open => open));
             if (saveFile != null)
