@@ -107,6 +107,10 @@ namespace HackThisGame.Tests
 
         public void Dispose()
         {
+            // Sound instances the game let go of are finalized while its sound system still runs:
+            // a finalizer after the shutdown crashes the test host.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Game.Dispose();
             Microsoft.Xna.Framework.GamerServices.Guide.IsTrialMode = true;
         }
